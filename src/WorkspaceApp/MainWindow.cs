@@ -38,6 +38,11 @@ namespace WorkspaceApp
         [STAThread]
         static void Main(string[] args)
         {
+            if (args.Length == 0)
+            {
+                MessageBox.Show("Usage: WorkspaceApp <portal URL>");
+                return;
+            }
             MainWindow window = new MainWindow();
             CustomPortalController controller = new CustomPortalController(window, args[0], null);
             window.Closed += (sender, e) => controller.CloseBrowser();
