@@ -12,7 +12,7 @@ namespace Browsers
 
 namespace Dazzle.Browsers.CustomEventHandler
 {
-    public class GalretiaLoadingStateChangedEventArgs : EventArgs
+    public class ChromiumLoadingStateChangedEventArgs : EventArgs
     {
         public bool IsLoading { get; set; }
     }
@@ -20,11 +20,11 @@ namespace Dazzle.Browsers.CustomEventHandler
 
 namespace Dazzle.Browsers
 {
-    public interface IGalretiaWebBrowser
+    public interface IChromiumWebBrowser
     {
         UIElement GetUIElement { get; }
         string Address { get; }
-        event EventHandler<GalretiaLoadingStateChangedEventArgs> LoadingStateChanged;
+        event EventHandler<ChromiumLoadingStateChangedEventArgs> LoadingStateChanged;
         void LoadURL(string url);
         void CloseBrowser();
     }
@@ -36,11 +36,11 @@ namespace Dazzle.Browsers
         public bool allowWebResourceFilter, openInSystemBrowser;
     }
 
-    public class GALRETIABrowserFactory
+    public class ChromiumBrowserFactory
     {
-        public IGalretiaWebBrowser GetBrowser(global::Browsers.IBrowserEnvironment environment, string name, BrowserOptions options)
+        public IChromiumWebBrowser GetBrowser(global::Browsers.IBrowserEnvironment environment, string name, BrowserOptions options)
         {
-            return new GalretiaWebBrowser(options);
+            return new ChromiumWebBrowser(options);
         }
     }
 }

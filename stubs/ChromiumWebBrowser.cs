@@ -6,18 +6,18 @@ using Dazzle.Browsers.CustomEventHandler;
 
 namespace Dazzle.Browsers
 {
-    public class GalretiaWebBrowser : IGalretiaWebBrowser
+    public class ChromiumWebBrowser : IChromiumWebBrowser
     {
         private readonly BrowserOptions options;
 
-        public GalretiaWebBrowser(BrowserOptions options)
+        public ChromiumWebBrowser(BrowserOptions options)
         {
             this.options = options;
         }
 
         public UIElement GetUIElement { get; } = new UIElement();
         public string Address { get; private set; }
-        public event EventHandler<GalretiaLoadingStateChangedEventArgs> LoadingStateChanged;
+        public event EventHandler<ChromiumLoadingStateChangedEventArgs> LoadingStateChanged;
 
         public void LoadURL(string url)
         {
@@ -26,7 +26,7 @@ namespace Dazzle.Browsers
             {
                 options.icaFileDownloadCallback(File.ReadAllText(url), url);
             }
-            LoadingStateChanged?.Invoke(this, new GalretiaLoadingStateChangedEventArgs { IsLoading = false });
+            LoadingStateChanged?.Invoke(this, new ChromiumLoadingStateChangedEventArgs { IsLoading = false });
         }
 
         public void CloseBrowser()
